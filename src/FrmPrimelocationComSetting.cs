@@ -149,6 +149,8 @@ namespace Obsalin
             {
                 string text = string.Format("btnOK, page = {0}, error = {1}", num, ex.Message);
                 App.Debug(text, "");
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

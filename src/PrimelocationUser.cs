@@ -5,9 +5,9 @@ namespace Obsalin;
 public class PrimelocationUser
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private PrimelocationUser _data;
+	private PrimelocationUserData _data;
 
-	public PrimelocationUser data
+	public PrimelocationUserData data
 	{
 		get
 		{

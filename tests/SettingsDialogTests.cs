@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Json;
+using System.Text;
 using System.Windows.Forms;
 using Sunny.UI;
 using Xunit;
@@ -107,6 +109,17 @@ public class SettingsDialogTests
 		var output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
+		string shown = null;
+		var timer = new Timer { Interval = 200 };
+		timer.Tick += (s, e) =>
+		{
+			Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+			if (box == null) return;
+			timer.Stop();
+			shown = box.Text;
+			box.Close();
+		};
+		timer.Start();
 		try
 		{
 			Find<Button>(form, "btnOK").PerformClick();
@@ -114,8 +127,11 @@ public class SettingsDialogTests
 		finally
 		{
 			Console.SetOut(console);
+			timer.Stop();
 		}
 		Assert.Contains("btnOK, page = 3, error = ", output.ToString());
+		Assert.Equal(form.Text, shown);
+		Assert.Equal(DialogResult.None, form.DialogResult);
 		Assert.Equal("bob", session.Cfg.Username);
 		Assert.Equal(9, session.Cfg.IntervalListMax);
 		Assert.Equal(5, session.Cfg.IntervalDetailMax);
@@ -161,5 +177,15 @@ public class SettingsDialogTests
 		Assert.Same(logs, session.Logs);
 		Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
 		Assert.True(session.LastUpdate >= before);
+	}
+
+	[Fact]
+	public void UserResponseKeepsTheUserFields()
+	{
+		var json = new MemoryStream(Encoding.UTF8.GetBytes("{\"data\":{\"id\":7,\"name\":\"Ann\",\"has_phone\":true}}"));
+		var user = (PrimelocationUser)new DataContractJsonSerializer(typeof(PrimelocationUser)).ReadObject(json);
+		Assert.Equal(7, user.data.id);
+		Assert.Equal("Ann", user.data.name);
+		Assert.True(user.data.has_phone);
 	}
 }

@@ -26,7 +26,7 @@ public class BaseConfig<T> where T : new()
 
 /// <summary>
 /// An edit dialog: the derived form wires btnOK.Click to its own handler; OK ends the dialog
-/// with DialogResult.OK once that handler ran, Cancel with DialogResult.Cancel.
+/// with DialogResult.OK unless that handler set DialogResult.None, Cancel with DialogResult.Cancel.
 /// </summary>
 public class UIEditForm : Form
 {
