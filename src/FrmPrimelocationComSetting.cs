@@ -10,7 +10,7 @@ namespace Obsalin
     {
         private AppSession Session;
 
-        private bool SdhInit;
+        private bool IsLoaded;
 
         private IContainer components;
         private UITabControl Tab1;
@@ -51,8 +51,6 @@ namespace Obsalin
         [System.Diagnostics.DebuggerNonUserCode]
         public FrmPrimelocationComSetting(AppSession session)
         {
-            SdhInit = false;
-            components = null;
             InitializeComponent();
             Session = session;
             TabOptions.BackColor = BackColor;
@@ -74,20 +72,19 @@ namespace Obsalin
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         private void FrmPrimelocationComSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
-            SdhInit = true;
+            IsLoaded = true;
             SetFilterPhoneInitial();
         }
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings appSettings = new AppSettings();
-            SetCfg(appSettings);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -97,13 +94,13 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int step = 0;
             try
             {
-                num = 1;
+                step = 1;
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-                num = 2;
+                step = 2;
                 if (IntervalListMin.Text == "۰")
                 {
                     IntervalListMin.Text = "0";
@@ -132,7 +129,7 @@ namespace Obsalin
                 {
                     FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 3);
                 }
-                num = 3;
+                step = 3;
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -147,8 +144,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                string text = string.Format("btnOK, page = {0}, error = {1}", num, ex.Message);
-                App.Debug(text, "");
+                App.Debug(string.Format("btnOK, page = {0}, error = {1}", step, ex.Message), "");
                 DialogResult = DialogResult.None;
                 MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -156,7 +152,7 @@ namespace Obsalin
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         public void SetCfg(AppSettings cfg)
@@ -203,23 +199,23 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string text = "";
+            string info = "";
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("۰", "");
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    string text2 = StringHelper.GetBetween(PhoneFormat.Text, "{FilterInitial}", "}");
+                    string prefix = StringHelper.GetBetween(PhoneFormat.Text, "{FilterInitial}", "}");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         string[] parts = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None);
                         List<string> list = new List<string>();
                         foreach (string part in parts)
                         {
-                            list.Add(text2 + part + "%");
+                            list.Add(prefix + part + "%");
                         }
-                        text = string.Join("", list);
+                        info = string.Join("", list);
                     }
                 }
             }
@@ -227,7 +223,7 @@ namespace Obsalin
             {
                 App.Debug("SetFilterPhoneInitial, error = " + ex.Message, "璡璖璖璋璖");
             }
-            FilterPhoneInitialInfo.Text = text + "苐苞" + BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "苐苞" + BaseConfig<CT>.Current.PhoneInitial;
         }
     }
 }
