@@ -21,17 +21,17 @@ namespace Obsalin
             LblInterval = new UILabel { Name = "LblInterval", Location = new Point(10, 185), AutoSize = true, Font = new Font(Font, FontStyle.Bold) };
             LblIntervalList = new UILabel { Name = "LblIntervalList", Location = new Point(20, 218), AutoSize = true };
             IntervalListMin = new UITextBox { Name = "IntervalListMin", Location = new Point(150, 215), Size = new Size(50, 25) };
-            uiLabel11 = new UILabel { Name = "uiLabel11", Location = new Point(205, 218), AutoSize = true, Text = "-" };
+            LblIntervalListTo = new UILabel { Name = "LblIntervalListTo", Location = new Point(205, 218), AutoSize = true, Text = "-" };
             IntervalListMax = new UITextBox { Name = "IntervalListMax", Location = new Point(225, 215), Size = new Size(50, 25) };
             LblSecond1 = new UILabel { Name = "LblSecond1", Location = new Point(285, 218), AutoSize = true };
             LblIntervalNextPage = new UILabel { Name = "LblIntervalNextPage", Location = new Point(20, 253), AutoSize = true };
             IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Location = new Point(150, 250), Size = new Size(50, 25) };
-            uiLabel7 = new UILabel { Name = "uiLabel7", Location = new Point(205, 253), AutoSize = true, Text = "-" };
+            LblIntervalNextPageTo = new UILabel { Name = "LblIntervalNextPageTo", Location = new Point(205, 253), AutoSize = true, Text = "-" };
             IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Location = new Point(225, 250), Size = new Size(50, 25) };
             LblSecond2 = new UILabel { Name = "LblSecond2", Location = new Point(285, 253), AutoSize = true };
             LblIntervalDetail = new UILabel { Name = "LblIntervalDetail", Location = new Point(20, 288), AutoSize = true };
             IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Location = new Point(150, 285), Size = new Size(50, 25) };
-            uiLabel1 = new UILabel { Name = "uiLabel1", Location = new Point(205, 288), AutoSize = true, Text = "-" };
+            LblIntervalDetailTo = new UILabel { Name = "LblIntervalDetailTo", Location = new Point(205, 288), AutoSize = true, Text = "-" };
             IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Location = new Point(225, 285), Size = new Size(50, 25) };
             LblSecond3 = new UILabel { Name = "LblSecond3", Location = new Point(285, 288), AutoSize = true };
             LblPhoneFormat = new UILabel { Name = "LblPhoneFormat", Location = new Point(20, 13), AutoSize = true, Text = "Phone format" };
@@ -45,8 +45,8 @@ namespace Obsalin
 
             PhoneFormat.Items.Add(new AppSettings().PhoneFormat);
             TabOptions.Controls.AddRange(new Control[] { LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone, LblInterval,
-                LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3 });
+                LblIntervalList, IntervalListMin, LblIntervalListTo, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, LblIntervalNextPageTo, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblIntervalDetailTo, IntervalDetailMax, LblSecond3 });
             TabFilters.Controls.AddRange(new Control[] { LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo, LblFilterUrls, FilterUrls });
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
             Controls.Add(Tab1);
