@@ -186,10 +186,8 @@ public class AppSettings
 
 	public AppSettings()
 	{
-		string phoneFormatText = "挮挦挕才挐挩挊挓挊挃挌挗挐挍挌掞捎捰挔挊";
-		PhoneFormat = global::Module1.SERT(phoneFormatText, 1849323343);
-		string filterPhoneInitialText = "挖挜挕挜挐";
-		FilterPhoneInitial = global::Module1.SERT(filterPhoneInitialText, 1671652135);
+		PhoneFormat = Module1.SERT("挮挦挕才挐挩挊挓挊挃挌挗挐挍挌掞捎捰挔挊", 1849323343);
+		FilterPhoneInitial = Module1.SERT("挖挜挕挜挐", 1671652135);
 		Username = "";
 		Password = "";
 		IsSaveOnlyHasPhone = false;
@@ -199,7 +197,6 @@ public class AppSettings
 		IntervalNextPageMax = 5;
 		IntervalDetailMin = 1;
 		IntervalDetailMax = 5;
-		string filterUrlsText = "挐挔挔挱挑挎挊挌挷拉挥挳挱挶挦挦挶挼挮挲振挰挖捈捇捌挨挕挐捛捐捚掼挮捊捀捖捈捚捜捷捙捹挮挜捌捘捁振挰挎挪挷捊捤捵摫";
-		FilterUrls = global::Module1.SERT(filterUrlsText, 648052449);
+		FilterUrls = Module1.SERT("挐挔挔挱挑挎挊挌挷拉挥挳挱挶挦挦挶挼挮挲振挰挖捈捇捌挨挕挐捛捐捚掼挮捊捀捖捈捚捜捷捙捹挮挜捌捘捁振挰挎挪挷捊捤捵摫", 648052449);
 	}
 }
