@@ -18,8 +18,4 @@ public class PrimelocationUser
 			_data = value;
 		}
 	}
-
-	public PrimelocationUser()
-	{
-	}
 }

@@ -228,8 +228,4 @@ public class PrimelocationUserData
 			_verificationStatus = value;
 		}
 	}
-
-	public PrimelocationUserData()
-	{
-	}
 }
