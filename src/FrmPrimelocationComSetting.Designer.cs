@@ -8,7 +8,7 @@ namespace Obsalin
     {
         private void InitializeComponent()
         {
-            Tab1 = new UITabControl { Name = "Tab1", Location = new Point(10, 10), Size = new Size(490, 360) };
+            Tabs = new UITabControl { Name = "Tabs", Location = new Point(10, 10), Size = new Size(490, 360) };
             TabOptions = new TabPage { Name = "TabOptions" };
             TabFilters = new TabPage { Name = "TabFilters" };
             LblLogin = new UILabel { Name = "LblLogin", Location = new Point(10, 10), AutoSize = true, Font = new Font(Font, FontStyle.Bold) };
@@ -48,8 +48,8 @@ namespace Obsalin
                 LblIntervalList, IntervalListMin, LblIntervalListTo, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, LblIntervalNextPageTo, IntervalNextPageMax, LblSecond2,
                 LblIntervalDetail, IntervalDetailMin, LblIntervalDetailTo, IntervalDetailMax, LblSecond3 });
             TabFilters.Controls.AddRange(new Control[] { LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo, LblFilterUrls, FilterUrls });
-            Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
-            Controls.Add(Tab1);
+            Tabs.TabPages.AddRange(new[] { TabOptions, TabFilters });
+            Controls.Add(Tabs);
             Controls.Add(BtnReset);
             Name = "FrmPrimelocationComSetting";
             ClientSize = new Size(510, 460);

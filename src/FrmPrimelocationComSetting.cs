@@ -13,7 +13,7 @@ namespace Obsalin
         private bool IsLoaded;
 
         private IContainer components;
-        private UITabControl Tab1;
+        private UITabControl Tabs;
         private TabPage TabOptions;
         private TabPage TabFilters;
         private UITextBox FilterUrls;

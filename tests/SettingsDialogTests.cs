@@ -36,7 +36,7 @@ public class SettingsDialogTests
 		{
 			timer.Stop();
 			var form = Application.OpenForms.OfType<FrmPrimelocationComSetting>().Single();
-			captions = new[] { form.Text, Find<TabControl>(form, "Tab1").TabPages[1].Text, Find<Label>(form, "LblPassword").Text,
+			captions = new[] { form.Text, Find<TabControl>(form, "Tabs").TabPages[1].Text, Find<Label>(form, "LblPassword").Text,
 				Find<CheckBox>(form, "IsSaveOnlyHasPhone").Text, Find<Label>(form, "LblSecond3").Text, Find<Button>(form, "BtnReset").Text,
 				Find<TextBox>(form, "IntervalDetailMax").Text, App.TranslateForms.Contains(form).ToString() };
 			form.Close();
