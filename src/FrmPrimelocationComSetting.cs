@@ -141,11 +141,11 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
                 Session.LastUpdate = DateTime.UtcNow;
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
                 App.Debug(string.Format("btnOK, page = {0}, error = {1}", step, ex.Message), "");
-                DialogResult = DialogResult.None;
                 MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -85,6 +85,7 @@ public class SettingsDialogTests
 		Find<TextBox>(form, "IntervalDetailMax").Text = "12";
 		Find<TextBox>(form, "FilterUrls").Text = "x.com || y.com ||";
 		Find<Button>(form, "btnOK").PerformClick();
+		Assert.Equal(DialogResult.OK, form.DialogResult);
 		AppSettings cfg = session.Cfg;
 		Assert.Equal("bob", cfg.Username);
 		Assert.NotEqual("pw", cfg.Password);
@@ -100,29 +101,43 @@ public class SettingsDialogTests
 	public void OkStopsAtAFieldThatIsNoNumber()
 	{
 		var session = new AppSession("c", "n", new AppSettings());
-		using var form = Show(session);
-		Find<TextBox>(form, "Username").Text = "bob";
-		Find<TextBox>(form, "IntervalListMax").Text = "9";
-		Find<TextBox>(form, "IntervalNextPageMin").Text = "";
-		Find<TextBox>(form, "IntervalDetailMax").Text = "12";
-		Find<TextBox>(form, "FilterUrls").Text = "z.com";
+		using var form = new FrmPrimelocationComSetting(session);
 		var output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
 		string shown = null;
+		DialogResult? resultAfterOk = null;
+		bool clicked = false;
 		var timer = new Timer { Interval = 200 };
 		timer.Tick += (s, e) =>
 		{
 			Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-			if (box == null) return;
-			timer.Stop();
-			shown = box.Text;
-			box.Close();
+			if (box != null)
+			{
+				shown = box.Text;
+				box.Close();
+			}
+			else if (!clicked)
+			{
+				clicked = true;
+				Find<TextBox>(form, "Username").Text = "bob";
+				Find<TextBox>(form, "IntervalListMax").Text = "9";
+				Find<TextBox>(form, "IntervalNextPageMin").Text = "";
+				Find<TextBox>(form, "IntervalDetailMax").Text = "12";
+				Find<TextBox>(form, "FilterUrls").Text = "z.com";
+				form.BeginInvoke(new Action(Find<Button>(form, "btnOK").PerformClick));
+			}
+			else
+			{
+				timer.Stop();
+				resultAfterOk = form.DialogResult;
+				form.Close();
+			}
 		};
 		timer.Start();
 		try
 		{
-			Find<Button>(form, "btnOK").PerformClick();
+			form.ShowDialog();
 		}
 		finally
 		{
@@ -131,7 +146,7 @@ public class SettingsDialogTests
 		}
 		Assert.Contains("btnOK, page = 3, error = ", output.ToString());
 		Assert.Equal(form.Text, shown);
-		Assert.Equal(DialogResult.None, form.DialogResult);
+		Assert.Equal(DialogResult.None, resultAfterOk);
 		Assert.Equal("bob", session.Cfg.Username);
 		Assert.Equal(9, session.Cfg.IntervalListMax);
 		Assert.Equal(5, session.Cfg.IntervalDetailMax);

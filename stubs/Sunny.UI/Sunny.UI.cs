@@ -25,8 +25,8 @@ public class BaseConfig<T> where T : new()
 }
 
 /// <summary>
-/// An edit dialog: the derived form wires btnOK.Click to its own handler; OK ends the dialog
-/// with DialogResult.OK unless that handler set DialogResult.None, Cancel with DialogResult.Cancel.
+/// An edit dialog: the derived form wires btnOK.Click to its own handler, which ends the dialog by
+/// setting DialogResult; Cancel ends it with DialogResult.Cancel.
 /// </summary>
 public class UIEditForm : Form
 {
@@ -36,7 +36,7 @@ public class UIEditForm : Form
 
 	public UIEditForm()
 	{
-		btnOK = new UISymbolButton { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK };
+		btnOK = new UISymbolButton { Name = "btnOK", Text = "OK" };
 		btnCancel = new UISymbolButton { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
 		var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
 		buttons.Controls.Add(btnCancel);
